@@ -88,7 +88,7 @@ namespace Audio_Module_Maker
             {
                 MessageBox.Show("Please select the folder containing audio files"); return;
             }
-            SQLiteConnection conn = new SQLiteConnection("Data Source=:memory:;");
+            using SQLiteConnection conn = new SQLiteConnection("Data Source=:memory:;");
             conn.Open();
             string outputFile = txtOutput.Text;
             if (File.Exists(outputFile))

@@ -38,7 +38,7 @@ namespace Audio_Module_Maker
             }
             else if (s2.Equals(string.Empty))
             {
-                return -1;
+                return 1;
             }
 
             // A name that starts with neither a letter nor a digit sorts first, e.g. "_b" before
