@@ -144,7 +144,7 @@ namespace Audio_Module_Maker
 
 
             DirectoryInfo dir = new DirectoryInfo(txtAudio.Text);
-            string path;
+            string escapedLinkText;
             string LinkText = txtLinkText.Text;
             StringBuilder sb = new StringBuilder();
             foreach (char c in LinkText)
@@ -152,8 +152,7 @@ namespace Audio_Module_Maker
                     sb.Append(c);
                 else
                     sb.Append("\\u" + Convert.ToUInt32(c).ToString() + "?");
-            // This local holds the escaped link text and hides the path field.
-            path = sb.ToString(); //non-ascii characters replaced with \unn?
+            escapedLinkText = sb.ToString(); //non-ascii characters replaced with \unn?
             Part part;
             if (radWhole.Checked)
                 part = Part.Whole;
@@ -210,7 +209,7 @@ namespace Audio_Module_Maker
                         int tvi=dict[bookIndex.ToString() + '_' + chapterIndex.ToString()];
                         // Backslashes in the path are doubled because a single one starts an RTF
                         // control word.
-                        data = @"{\rtf1{\fonttbl{\f0\fnil\fcharset0 Georgia;}}{\field{\*\fldinst{HYPERLINK """+ files[fileIndex].FullName.Replace("\\","\\\\") + @"""}}{\fldrslt{" + path + "}}}";
+                        data = @"{\rtf1{\fonttbl{\f0\fnil\fcharset0 Georgia;}}{\field{\*\fldinst{HYPERLINK """+ files[fileIndex].FullName.Replace("\\","\\\\") + @"""}}{\fldrslt{" + escapedLinkText + "}}}";
                         // Doubling the quotes lets the RTF sit inside the double-quoted SQL
                         // literal below.
                         data = data.Replace("\"", "\"\"");
@@ -252,7 +251,7 @@ namespace Audio_Module_Maker
                         if (fileIndex >= files.Length)
                             break;
                         int tvi = dict[bookIndex.ToString() + '_' + chapterIndex.ToString()];
-                        data = @"{\rtf1{\fonttbl{\f0\fnil\fcharset0 Georgia;}}{\field{\*\fldinst{HYPERLINK """ + files[fileIndex].FullName.Replace("\\", "\\\\") + @"""}}{\fldrslt{" + path + "}}}";
+                        data = @"{\rtf1{\fonttbl{\f0\fnil\fcharset0 Georgia;}}{\field{\*\fldinst{HYPERLINK """ + files[fileIndex].FullName.Replace("\\", "\\\\") + @"""}}{\fldrslt{" + escapedLinkText + "}}}";
                         data = data.Replace("\"", "\"\"");
                         cmd = new SQLiteCommand("insert into bible_refs (bi,ci,fvi,tvi,content_type) Values("
                             + bookIndex.ToString() + "," + chapterIndex.ToString() + ",1,"+ tvi.ToString()+",\"rtf\")", conn);
