@@ -148,7 +148,7 @@ namespace Audio_Module_Maker
             string LinkText = txtLinkText.Text;
             StringBuilder sb = new StringBuilder();
             foreach (char c in LinkText)
-                if ((int)c <= 127)
+                if (c <= 127)
                     sb.Append(c);
                 else
                     sb.Append("\\u" + Convert.ToUInt32(c).ToString() + "?");
